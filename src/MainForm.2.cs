@@ -8,19 +8,10 @@ using System.Windows.Forms;
 using System.Security;
 using System.Data.SQLite;
 using System.Web;
-using CrystalDecisions.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Web.UI;
 using MySql.Data.MySqlClient;
-using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Reporting.WinForms;
-using FastReport;
-using FastReport.Data;
-using FastReport.Design;
-using FastReport.Design.StandardDesigner;
 
 namespace АРМКонтроляохраны
 {

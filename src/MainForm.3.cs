@@ -4,12 +4,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using System.Threading;
 using System.Data.SQLite;
-using FastReport;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using MySql;
 using MySql.Data;
