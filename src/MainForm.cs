@@ -320,10 +320,16 @@ namespace АРМКонтроляохраны
         }
 
         /// <summary>
-        /// Receives the MainForm strings from Localization.
+        /// Receives the MainForm strings from Localization and applies them, in order, to the menu
+        /// buttons radioButton1–7.
         /// </summary>
         private static void LocalizationMainForm(string[] Mas)
         {
+            RadioButton[] Menu = { Autorization.MForm.radioButton1, Autorization.MForm.radioButton2, Autorization.MForm.radioButton3,
+                Autorization.MForm.radioButton4, Autorization.MForm.radioButton5, Autorization.MForm.radioButton6, Autorization.MForm.radioButton7 };
+
+            for (int i = 0; i < Mas.Length && i < Menu.Length; i++)
+                Menu[i].Text = Mas[i];
         }
 
         /// <summary>
