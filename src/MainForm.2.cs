@@ -33,6 +33,7 @@ namespace АРМКонтроляохраны
 					// catch block then ends the process.
 					reader.Read();
 					richTextBox.Text=reader.GetValue(0).ToString(); 
+					reader.Close();
 					richTextBox.SelectionAlignment=System.Windows.Forms.HorizontalAlignment.Center;
 					
 					label21.Text=richTextBox.Text;
@@ -305,6 +306,7 @@ namespace АРМКонтроляохраны
 						// return still disposes the connection through the finally block.
 						if (Str==RouteName)
 						{
+							reader.Close();
 							return false;
 						}
 					}

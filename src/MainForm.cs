@@ -404,6 +404,7 @@ namespace АРМКонтроляохраны
 
             RegForm = new NewDevice(ComPort, DevType);
             RegForm.ShowDialog();
+            ShowDevices();
         }
 
         /// <summary>
@@ -1081,6 +1082,7 @@ namespace АРМКонтроляохраны
 
                         if (LabelID == DeviceID)
                         {
+                            DBRead.Close();
                             tSQLiteConnection.Close();
 
                             Enab = false;

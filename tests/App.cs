@@ -38,6 +38,8 @@ namespace АРМКонтроляохраны.Tests
             }
             Autorization.MForm = new MainForm();
             Autorization.AForm = new Autorization();
+            Unexpected.Clear();
+            Watch.Start();
             Autorization.MForm.Show();
             Pump();
             return Autorization.MForm;
@@ -45,9 +47,37 @@ namespace АРМКонтроляохраны.Tests
 
         public static void Stop()
         {
+            Watch.Stop();
             Autorization.AForm.Dispose();
             Autorization.MForm.Dispose();
             Pump();
+            Assert.Empty(Unexpected);
+        }
+
+        /// <summary>
+        /// Closes a message box that no Answer waits for, so that a test fails instead of hanging.
+        /// </summary>
+        private static readonly System.Collections.Generic.List<string> Unexpected = new System.Collections.Generic.List<string>();
+        private static readonly System.Windows.Forms.Timer Watch = CreateWatch();
+        private static bool Answering;
+
+        private static System.Windows.Forms.Timer CreateWatch()
+        {
+            var Timer = new System.Windows.Forms.Timer { Interval = 200 };
+            Timer.Tick += delegate
+            {
+                Form Window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (Answering || Window == null)
+                    return;
+                Unexpected.Add(Text(Window));
+                Window.Close();
+            };
+            return Timer;
+        }
+
+        private static string Text(Form MessageBox)
+        {
+            return (string)MessageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MessageBox);
         }
 
         public static void Pump()
@@ -83,12 +113,16 @@ namespace АРМКонтроляохраны.Tests
                 if (Window == null)
                     return;
                 if (Window.GetType().Name == "MessageBoxForm")
-                    Messages.Add((string)Window.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Window));
-                Windows[Next++].Item2(Window);
+                    Messages.Add(Text(Window));
+                // Posted, as a tick that waits in a modal window would stop the timer.
+                Action<Form> Reply = Windows[Next++].Item2;
+                Window.BeginInvoke(new Action(() => Reply(Window)));
             };
+            Answering = true;
             Timer.Start();
             Action();
             Timer.Stop();
+            Answering = false;
             Timer.Dispose();
             Assert.Equal(Windows.Length, Next);
             return Messages.ToArray();
