@@ -264,12 +264,13 @@ namespace АРМКонтроляохраны
 						comboBox5.Items.Add((reader.GetValue(0)).ToString()); 
 						k=k+1;
 					}
-					// SelectedIndex is set only when at least one route exists; setting index 0 on
-					// an empty list would throw.
+					// comboBox5 always holds its two fixed entries, so "*.*" is selected even with no
+					// routes. comboBox3's SelectedIndex is set only when at least one route exists;
+					// setting index 0 on an empty list would throw.
+					comboBox5.SelectedIndex=0;
 					if (k>0)
 					{
 						comboBox3.SelectedIndex=0;
-						comboBox5.SelectedIndex=0;
 					}
 				} catch (Exception ex)
 				{

@@ -605,6 +605,7 @@ namespace АРМКонтроляохраны
                     reader = cmdSelect.ExecuteReader();
 
                     dataGridView10.DataSource = null;
+                    dataGridView10.Rows.Clear();
                     ThreadAbort = 0;
 
                     WaitFormShow = 0;
@@ -825,8 +826,6 @@ namespace АРМКонтроляохраны
                     db.Dispose();
                 }
             }
-
-            db.Close();
         }
 
         private void tableLayoutPanel4_Paint(object sender, PaintEventArgs e)
