@@ -75,6 +75,7 @@ namespace АРМКонтроляохраны
             }
 
             MainForm.SecurityAutorization(SecurityLevel);
+            textBox2.Clear();
             Hide();
             MForm.Enabled = true;
         }

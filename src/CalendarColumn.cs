@@ -43,11 +43,11 @@ namespace АРМКонтроляохраны
 
         /// <summary>
         /// The picker takes the cell's time of day on today's date, as a DateTimePicker refuses the
-        /// year 1 that the stored times are read back on.
+        /// year 1 that the stored times are read back on. The text box cell's own setup is left
+        /// out: under Mono it casts the editing control to a text box.
         /// </summary>
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             CalendarEditingControl Picker = (CalendarEditingControl)DataGridView.EditingControl;
             DateTime CellValue = Value is DateTime ? (DateTime)Value : DateTime.Now;
 
@@ -116,7 +116,8 @@ namespace АРМКонтроляохраны
         protected override void OnValueChanged(EventArgs eventargs)
         {
             EditingControlValueChanged = true;
-            EditingControlDataGridView.NotifyCurrentCellDirty(true);
+            if (EditingControlDataGridView != null)
+                EditingControlDataGridView.NotifyCurrentCellDirty(true);
             base.OnValueChanged(eventargs);
         }
     }

@@ -190,8 +190,9 @@ namespace АРМКонтроляохраны
 				m_dbConnection.Open();
 				SQLiteCommand command=m_dbConnection.CreateCommand();
 				try {
-					// The field order matches grid columns 0 to 4; only ArrivalTime (field 2) is
-					// stored as an integer and converted back to a time.
+					// The field order matches grid columns 0 to 4; SelectPoint (field 0) is stored
+					// as "True" or "False" and goes back to the check box as a bool, and
+					// ArrivalTime (field 2) is stored as an integer and converted back to a time.
 					command.CommandText = "SELECT SelectPoint,CheckPointNumber, ArrivalTime,CheckPoint,CheckPointID FROM CheckPointsRoutes WHERE Route=@Route;";
 					command.Parameters.Add("@Route",DbType.String).Value=Convert.ToString(comboBox3.SelectedItem);
 					reader = command.ExecuteReader();					
@@ -206,7 +207,7 @@ namespace АРМКонтроляохраны
 							switch (i)
 							{
 								case 0:
-									dataGridView7[i,k].Value=(reader.GetValue(i)).ToString();
+									dataGridView7[i,k].Value=Convert.ToBoolean((reader.GetValue(i)).ToString());
 									break;
 								case 1:
 									dataGridView7[i,k].Value=(reader.GetValue(i)).ToString();

@@ -71,34 +71,38 @@ static int after_open(const char *path, int fd)
     return fd;
 }
 
+/* open or open64 through the real one, with the flush above */
+static int open_with(open_fn *real, const char *name, const char *path, int flags, va_list ap)
+{
+    mode_t mode = 0;
+
+    if ((flags & O_CREAT) || (flags & O_TMPFILE) == O_TMPFILE)
+        mode = va_arg(ap, mode_t);
+    if (!*real)
+        *real = (open_fn)dlsym(RTLD_NEXT, name);
+    return after_open(path, (*real)(path, flags, mode));
+}
+
 int open(const char *path, int flags, ...)
 {
     static open_fn real;
-    mode_t mode = 0;
     va_list ap;
+    int fd;
 
-    if ((flags & O_CREAT) || (flags & O_TMPFILE) == O_TMPFILE) {
-        va_start(ap, flags);
-        mode = va_arg(ap, mode_t);
-        va_end(ap);
-    }
-    if (!real)
-        real = (open_fn)dlsym(RTLD_NEXT, "open");
-    return after_open(path, real(path, flags, mode));
+    va_start(ap, flags);
+    fd = open_with(&real, "open", path, flags, ap);
+    va_end(ap);
+    return fd;
 }
 
 int open64(const char *path, int flags, ...)
 {
     static open_fn real;
-    mode_t mode = 0;
     va_list ap;
+    int fd;
 
-    if ((flags & O_CREAT) || (flags & O_TMPFILE) == O_TMPFILE) {
-        va_start(ap, flags);
-        mode = va_arg(ap, mode_t);
-        va_end(ap);
-    }
-    if (!real)
-        real = (open_fn)dlsym(RTLD_NEXT, "open64");
-    return after_open(path, real(path, flags, mode));
+    va_start(ap, flags);
+    fd = open_with(&real, "open64", path, flags, ap);
+    va_end(ap);
+    return fd;
 }

@@ -48,7 +48,7 @@ namespace АРМКонтроляохраны.Tests
                 Assert.Equal(TimeSpan.FromMinutes(5), ((DateTime)Main.dataGridView7[2, 0].Value).TimeOfDay);
                 Assert.Equal(new TimeSpan(0, 12, 30), ((DateTime)Main.dataGridView7[2, 1].Value).TimeOfDay);
                 Assert.Equal("Склад", Main.dataGridView7[3, 1].Value);
-                Assert.Equal("True", Main.dataGridView7[0, 1].Value);
+                Assert.Equal(true, Main.dataGridView7[0, 1].Value);
                 Assert.Equal(750L, App.Scalar("SELECT ArrivalTime FROM CheckPointsRoutes WHERE Route = 'Периметр' AND CheckPoint = 'Склад'"));
             }
             finally
