@@ -25,9 +25,6 @@ namespace АРМКонтроляохраны.Tests
         /// </summary>
         public static MainForm Start(params string[] Sql)
         {
-            // Readers that the program leaves open keep their file locked until collected.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             if (Sql != null)
             {
                 File.WriteAllBytes(Path.Combine(Folder, "Database.sql"), Database);
