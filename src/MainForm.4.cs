@@ -165,12 +165,12 @@ namespace АРМКонтроляохраны
             {
                 foreach (string Line in ReadDevice(ComPort, "R"))
                 {
+                    if (ThreadAbort != 0)
+                        break;
+
                     //Метка, день, месяц (hex), год, часы, минуты, секунды
                     string[] Read = Line.Split(' ');
                     string LabelType = CheckDeviceType(Read[0]);
-
-                    if (ThreadAbort != 0)
-                        break;
                     if (LabelType == "3")
                     {
                         if (table.Rows.Count > 0)
