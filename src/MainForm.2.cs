@@ -29,10 +29,8 @@ namespace АРМКонтроляохраны
 				try {
 					command.CommandText="SELECT CompanyName FROM CompanyInfo";
 					reader=command.ExecuteReader();
-					// The result of Read is ignored; on an empty table GetValue throws, and the
-					// catch block then ends the process.
-					reader.Read();
-					richTextBox.Text=reader.GetValue(0).ToString(); 
+					// An empty table, as before the first save, gives an empty name.
+					richTextBox.Text=reader.Read() ? reader.GetValue(0).ToString() : "";
 					reader.Close();
 					richTextBox.SelectionAlignment=System.Windows.Forms.HorizontalAlignment.Center;
 					
@@ -363,15 +361,12 @@ namespace АРМКонтроляохраны
 		
 		void SaveRouteCheckPoint()
 		{
-			// Every stored checkpoint of the route is deleted first, so the grid fully replaces
-			// the route's checkpoints rather than being merged with them.
-			DeleteRouteCheckPoints();
 			SQLiteConnection m_dbConnection = null;
 			m_dbConnection = new SQLiteConnection();
 			try {
 				m_dbConnection.ConnectionString="Data Source="+DBName;
 				m_dbConnection.Open();
-				// All inserts share one transaction; if one fails, Commit is never reached.
+				// All inserts share one transaction; if one fails, it is rolled back.
 				SQLiteTransaction tr=m_dbConnection.BeginTransaction();	
 				SQLiteCommand command=m_dbConnection.CreateCommand();	
 				try {
@@ -380,6 +375,13 @@ namespace АРМКонтроляохраны
 					// order.
 					dataGridView7.Sort(dataGridView7.Columns[1],System.ComponentModel.ListSortDirection.Ascending);
 					command.Transaction=tr;
+					// Every stored checkpoint of the route is deleted first, so the grid fully
+					// replaces the route's checkpoints rather than being merged with them; in the
+					// same transaction, so a failed insert keeps them.
+					command.CommandText="DELETE FROM CheckPointsRoutes WHERE Route = @Route";
+					command.Parameters.Add("@Route",DbType.String).Value=Convert.ToString(comboBox3.Text);
+					command.ExecuteNonQuery();
+					command.Parameters.Clear();
 					command.CommandText="INSERT OR REPLACE INTO CheckPointsRoutes (SelectPoint, Route, CheckPoint, CheckPointNumber, ArrivalTime, CheckPointID) VALUES (@SelectPoint, @Route, @CheckPoint, @CheckPointNumber,@ArrivalTime, @CheckPointID);";
 					command.Parameters.Add("@SelectPoint", DbType.String);
 					command.Parameters.Add("@Route", DbType.String);
@@ -415,15 +417,14 @@ namespace АРМКонтроляохраны
 						command.Parameters[2].Value=Convert.ToString(dataGridView7[3,i].Value);
 						command.Parameters[3].Value=Convert.ToString(dataGridView7[1,i].Value);
 						command.Parameters[4].Value=ArrivalTime;
-						// CheckPointID is filled from column 1, the same source as
-						// CheckPointNumber.
-						command.Parameters[5].Value=Convert.ToString(dataGridView7[1,i].Value);
+						command.Parameters[5].Value=Convert.ToString(dataGridView7[4,i].Value);
 						command.ExecuteNonQuery();
 					}
 					tr.Commit();
 					m_dbConnection.Close();
 				} catch (Exception ex)
 				{
+					tr.Rollback();
 					MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Inserting Value...");
 				}
 			}  finally {
@@ -469,9 +470,6 @@ namespace АРМКонтроляохраны
 		
 		void SaveDateTimeRoute(System.Windows.Forms.DataGridView dataGridView7)
 		{
-			// The route's rows of the current DateType are deleted first, so the grid replaces
-			// them; rows of the other DateType are not touched.
-			DeleteDateTimeRoute(dataGridView7);
 			SQLiteConnection m_dbConnection = null;
 			m_dbConnection = new SQLiteConnection();
 			string s=null;
@@ -487,9 +485,17 @@ namespace АРМКонтроляохраны
 				SQLiteCommand command=m_dbConnection.CreateCommand();	
 				try {						
 					command.Transaction=tr;					
+					// The route's rows of the current DateType are deleted first, so the grid replaces
+					// them; rows of the other DateType are not touched. In the same transaction, so a
+					// failed insert keeps them.
+					command.CommandText = "DELETE FROM DateLog WHERE Route = @Route AND DateType = @DateType";
+					command.Parameters.Add("@Route", DbType.String).Value=Convert.ToString(comboBox4.Text);
+					command.Parameters.Add("@DateType", DbType.String).Value=Convert.ToString(DateType);
+					command.ExecuteNonQuery();
+					command.Parameters.Clear();
 					// DateType 0 stores a time window with both date fields set to 0; DateType 1
-					// stores a date window with both time fields set to 0. Any other value leaves
-					// CommandText empty.
+					// stores a date window with both time fields set to 0. DateType is the index of
+					// tabControl4's open tab, so no other value comes.
 					if (DateType==0)
 					{
 						command.CommandText="INSERT OR REPLACE INTO DateLog (Route, DateType, BeginData, EndData,BeginTime, EndTime) VALUES (@Route, @DateType, 0, 0, @BeginTime, @EndTime);";
@@ -559,6 +565,7 @@ namespace АРМКонтроляохраны
 					m_dbConnection.Close();
 				} catch (Exception ex)
 				{
+					tr.Rollback();
 					MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Inserting Value...");
 				}
 			}  finally {

@@ -612,10 +612,8 @@ namespace АРМКонтроляохраны
 
                     String str = "Выполняется выборка данных. Пожалуйста подождите.";
                     String cText = "Действие прервано.";
-                    // The wait form gets tThread before the new thread is created, so it is handed
-                    // whatever thread tThread held from the previous run.
-                    Autorization.WForm = new WaitForm(tThread, str, cText);
                     tThread = new Thread(SelectDataThread);
+                    Autorization.WForm = new WaitForm(tThread, str, cText);
                     tThread.Start(reader);
                     // ShowDialog blocks this method until the wait form closes, and Join then
                     // waits for the worker, so the connection is not closed while the thread still
@@ -673,8 +671,8 @@ namespace АРМКонтроляохраны
                     string abortString = "Действие прервано.";
                     ThreadAbort = 0;
                     WaitFormShow = 0;
-                    Autorization.WForm = new WaitForm(tThread, statusString, abortString);
                     tThread = new Thread(GetDataThread);
+                    Autorization.WForm = new WaitForm(tThread, statusString, abortString);
                     tThread.Start(deviceNumbers);
                     Autorization.WForm.ShowDialog();
                     tThread.Join();

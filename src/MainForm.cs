@@ -876,11 +876,8 @@ namespace АРМКонтроляохраны
                 ThreadAbort = 0;
                 WaitFormShow = 0;
 
-                // The wait form is given tThread before tThread is replaced. It therefore receives
-                // the previous thread object, or null on the first call, and not the one started
-                // below.
-                Autorization.WForm = new WaitForm(tThread, SmallTitle, BigTitle);
                 tThread = new Thread(new ParameterizedThreadStart(AddLabelsT));
+                Autorization.WForm = new WaitForm(tThread, SmallTitle, BigTitle);
                 tThread.Start(listTest);
 
                 Autorization.WForm.ShowDialog(); //Отображение формы ожидания

@@ -11,6 +11,8 @@ namespace АРМКонтроляохраны.Tests
         /// </summary>
         public static int Main(string[] args)
         {
+            // The program ends itself with Environment.Exit(0) on a read failure; in a test run that is a failure.
+            AppDomain.CurrentDomain.ProcessExit += delegate { Console.Out.Flush(); _exit(1); };
             int Result = Xunit.Runner.InProc.SystemConsole.ConsoleRunner.Run(args).GetAwaiter().GetResult();
             Console.Out.Flush();
             _exit(Result);

@@ -38,6 +38,7 @@ namespace АРМКонтроляохраны.Tests
                 Main.dataGridView7[1, 1].Value = "2";
                 Main.dataGridView7[2, 1].Value = Convert.ToDateTime("01.01.2001 00:12:30");
                 Main.dataGridView7[3, 1].Value = "Склад";
+                Main.dataGridView7[4, 1].Value = "0200000000C2";
                 Main.dataGridView7.CurrentCell = Main.dataGridView7[1, 2];
                 Main.button18.PerformClick();
                 Main.button19.PerformClick();
@@ -48,6 +49,7 @@ namespace АРМКонтроляохраны.Tests
                 Assert.Equal(TimeSpan.FromMinutes(5), ((DateTime)Main.dataGridView7[2, 0].Value).TimeOfDay);
                 Assert.Equal(new TimeSpan(0, 12, 30), ((DateTime)Main.dataGridView7[2, 1].Value).TimeOfDay);
                 Assert.Equal("Склад", Main.dataGridView7[3, 1].Value);
+                Assert.Equal("0200000000C2", Main.dataGridView7[4, 1].Value);
                 Assert.Equal(true, Main.dataGridView7[0, 1].Value);
                 Assert.Equal(750L, App.Scalar("SELECT ArrivalTime FROM CheckPointsRoutes WHERE Route = 'Периметр' AND CheckPoint = 'Склад'"));
             }
@@ -87,6 +89,32 @@ namespace АРМКонтроляохраны.Tests
                 Assert.Equal(new DateTime(2001, 1, 1), Main.dataGridView9[1, 0].Value);
                 Assert.Equal(new DateTime(2024, 12, 31), Main.dataGridView9[2, 0].Value);
                 Assert.Equal(32400L, App.Scalar("SELECT BeginTime FROM DateLog WHERE Route = 'Периметр' AND DateType = '0'"));
+            }
+            finally
+            {
+                App.Stop();
+            }
+        }
+
+        [Fact]
+        public void RefusedSaveKeepsTheStoredPointsAndWindowsAndReleasesTheDatabase()
+        {
+            MainForm Main = App.Administrator(CheckPoints, "INSERT INTO Routes VALUES ('Периметр')",
+                "INSERT INTO CheckPointsRoutes VALUES ('True', 'Периметр', 'Ворота', '1', 300, '0200000000C1')",
+                "INSERT INTO DateLog VALUES ('Периметр', '0', 0, 0, 32400, 37800)",
+                "CREATE TRIGGER Refused BEFORE INSERT ON CheckPointsRoutes BEGIN SELECT RAISE(ABORT, 'refused'); END",
+                "CREATE TRIGGER RefusedWindow BEFORE INSERT ON DateLog BEGIN SELECT RAISE(ABORT, 'refused'); END");
+            try
+            {
+                Main.radioButton3.PerformClick();
+                App.Answer(Main.button19.PerformClick, App.MessageBox());
+                Main.tabControl3.SelectedIndex = 1;
+                App.Answer(Main.button22.PerformClick, App.MessageBox());
+
+                Assert.Equal(1L, App.Scalar("SELECT COUNT(*) FROM CheckPointsRoutes WHERE Route = 'Периметр'"));
+                Assert.Equal(1L, App.Scalar("SELECT COUNT(*) FROM DateLog WHERE Route = 'Периметр'"));
+                App.Execute("DROP TRIGGER Refused");
+                App.Execute("DROP TRIGGER RefusedWindow");
             }
             finally
             {

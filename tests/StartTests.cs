@@ -52,7 +52,8 @@ namespace АРМКонтроляохраны.Tests
         [Fact]
         public void CompanyNameIsSavedAndShownAfterARestart()
         {
-            MainForm Main = App.Administrator();
+            MainForm Main = App.Administrator("DELETE FROM CompanyInfo");
+            Assert.Equal("", Main.label21.Text);
             Main.richTextBox1.Text = "ООО Охрана";
             Main.button25.PerformClick();
             Assert.Equal("ООО Охрана", Main.label21.Text);
