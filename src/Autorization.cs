@@ -32,14 +32,14 @@ namespace АРМКонтроляохраны
         /// Applies the Autorization rows of the language file, in order: the window title, the
         /// login and password labels, the OK and exit buttons, then the three role names.
         /// </summary>
-        public static void LocalizationAutorization(string[] Mas)
+        public static void LocalizationAutorization(string[] Descriptions)
         {
-            AForm.Text = Mas[0];
-            AForm.label1.Text = Mas[1];
-            AForm.label2.Text = Mas[2];
-            AForm.button1.Text = Mas[3];
-            AForm.button2.Text = Mas[4];
-            Array.Copy(Mas, 5, UsersType, 0, UsersType.Length);
+            AForm.Text = Descriptions[0];
+            AForm.label1.Text = Descriptions[1];
+            AForm.label2.Text = Descriptions[2];
+            AForm.button1.Text = Descriptions[3];
+            AForm.button2.Text = Descriptions[4];
+            Array.Copy(Descriptions, 5, UsersType, 0, UsersType.Length);
         }
 
         /// <summary>

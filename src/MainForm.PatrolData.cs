@@ -18,31 +18,31 @@ namespace АРМКонтроляохраны
     public partial class MainForm : Form
     {
         //search in array and report 
-        private void SearchRouteS(int StartIndex, int EndIndex, List<String> comboBox, DataTable table)
+        private void SearchRoute(int StartIndex, int EndIndex, List<String> Routes, DataTable table)
         {
-            List<String> routes = new List<string>();
+            List<String> CheckPoints = new List<string>();
 
-            for (int j = 0; j < comboBox.Count; j++)
+            for (int j = 0; j < Routes.Count; j++)
             {
                 // The list is reused for each route and must be emptied first, or checkpoints from
                 // the previous route would shift every comparison.
-                routes.Clear();
+                CheckPoints.Clear();
 
-                AddRouteToList(routes, comboBox[j]);
+                AddRouteToList(CheckPoints, Routes[j]);
 
                 bool mismatch = false;
 
                 // A route can only match when it has one checkpoint fewer than the block has rows,
                 // the block has at least two rows, and the guard is known ("-" means no guard was
                 // read); any other route counts as a mismatch.
-                if ((routes.Count == EndIndex - StartIndex - 1) && (Employee != "-") && ((EndIndex - StartIndex) > 1))
+                if ((CheckPoints.Count == EndIndex - StartIndex - 1) && (Employee != "-") && ((EndIndex - StartIndex) > 1))
                 {
                     for (int i = StartIndex; i < EndIndex - 1; i++)
                     {
                         // Route position k is compared with table row StartIndex+k+1, so the first
                         // row of the block is never matched against the route; the route must list
                         // exactly the checkpoints that follow it, in order.
-                        if (routes[i - StartIndex].ToString() != Convert.ToString(table.Rows[i + 1][5]))
+                        if (CheckPoints[i - StartIndex].ToString() != Convert.ToString(table.Rows[i + 1][5]))
                         {
                             mismatch = true;
                             break;
@@ -54,11 +54,11 @@ namespace АРМКонтроляохраны
                     mismatch = true;
                 }
 
-                // The first route that matches wins and the loop stops, so the order of comboBox
+                // The first route that matches wins and the loop stops, so the order of Routes
                 // decides which route is taken when several would match.
                 if (!mismatch)
                 {
-                    RouteName = Convert.ToString(comboBox[j]);
+                    RouteName = Convert.ToString(Routes[j]);
                     CheckCheckPointStatus(StartIndex, EndIndex, RouteName, table);
                     break;
                 }
@@ -131,7 +131,7 @@ namespace АРМКонтроляохраны
         }
 
         //Add patrol records to database
-        private void AddPatrolData(int StartIndex, int EndIndex, DataTable table, List<String> comboBox)
+        private void AddPatrolData(int StartIndex, int EndIndex, DataTable table, List<String> Routes)
         {
             string SQLconnectionstr = "Data Source=" + DBName;
             SQLiteConnection db = null;
@@ -154,7 +154,7 @@ namespace АРМКонтроляохраны
                 {
                     // This must run before the insert loop, because it sets RouteName and column
                     // 7, both of which are written below.
-                    SearchRouteS(StartIndex, EndIndex, comboBox, table);
+                    SearchRoute(StartIndex, EndIndex, Routes, table);
 
                     cmdSelect.Transaction = dbt;
 
@@ -218,7 +218,7 @@ namespace АРМКонтроляохраны
         public string CheckCheckPointStatus(int StartIndex, int EndIndex, String RouteName, DataTable table)
         {
             int StartDate = ConvertDateToInt(Convert.ToString(table.Rows[StartIndex][1]) + " 00:00:00");
-            int BeginEvnt = ConvertTimeToInt("01.01.0001 " + Convert.ToString(table.Rows[StartIndex][2]));
+            int BeginEvent = ConvertTimeToInt("01.01.0001 " + Convert.ToString(table.Rows[StartIndex][2]));
             int EndDate = ConvertDateToInt(Convert.ToString(table.Rows[EndIndex - 1][1]) + " 00:00:00");
             int EndTime = ConvertTimeToInt("01.01.0001 " + Convert.ToString(table.Rows[EndIndex - 1][2]));
 
@@ -282,7 +282,7 @@ namespace АРМКонтроляохраны
                             // Delta is in the same units as the converted times; it is filled as
                             // minutes from numericUpDown1 times 60. For example a start time of
                             // 32400 with Delta 600 accepts a first event from 31800 to 33000.
-                            if ((BeginTime[i] + Delta) >= BeginEvnt && (BeginTime[i] - Delta) <= BeginEvnt
+                            if ((BeginTime[i] + Delta) >= BeginEvent && (BeginTime[i] - Delta) <= BeginEvent
                                 && (EndTime1[i] + Delta) >= EndTime && (EndTime1[i] - Delta) <= EndTime)
                             {
                                 FStatus = true;
@@ -291,7 +291,7 @@ namespace АРМКонтроляохраны
                         }
                         else if (BeginTime[i] > 0 && EndTime1[i] == 0)
                         {
-                            if ((BeginTime[i] + Delta) >= BeginEvnt && (BeginTime[i] - Delta) <= BeginEvnt)
+                            if ((BeginTime[i] + Delta) >= BeginEvent && (BeginTime[i] - Delta) <= BeginEvent)
                             {
                                 FStatus = true;
                                 break;
@@ -321,17 +321,17 @@ namespace АРМКонтроляохраны
                 {
                     // The first row sets the reference time, so it is always marked on time. Each
                     // later row i is checked against arrival offset i-1-StartIndex added to
-                    // BeginEvnt, within ±Delta. An offset of 0 always counts as on time. This
-                    // expects at least EndIndex-StartIndex-1 offsets, as SearchRouteS ensures
+                    // BeginEvent, within ±Delta. An offset of 0 always counts as on time. This
+                    // expects at least EndIndex-StartIndex-1 offsets, as SearchRoute ensures
                     // before it calls this method.
                     table.Rows[StartIndex][7] = "Вовремя";
                     for (int i = StartIndex + 1; i < EndIndex; i++)
                     {
-                        int CurrnetTime = ConvertTimeToInt("01.01.0001 " + Convert.ToString(table.Rows[i][2]));
+                        int CurrentTime = ConvertTimeToInt("01.01.0001 " + Convert.ToString(table.Rows[i][2]));
 
-                        // For example, with BeginEvnt 36000, an offset of 300 and Delta 120, a
+                        // For example, with BeginEvent 36000, an offset of 300 and Delta 120, a
                         // time from 36180 to 36420 is on time.
-                        if ((ArrivalTime[i - 1 - StartIndex] + Delta + BeginEvnt >= CurrnetTime && ArrivalTime[i - 1 - StartIndex] - Delta + BeginEvnt <= CurrnetTime)
+                        if ((ArrivalTime[i - 1 - StartIndex] + Delta + BeginEvent >= CurrentTime && ArrivalTime[i - 1 - StartIndex] - Delta + BeginEvent <= CurrentTime)
                             || (ArrivalTime[i - 1 - StartIndex] == 0))
                             table.Rows[i][7] = "Вовремя";
                         else
@@ -641,7 +641,7 @@ namespace АРМКонтроляохраны
         private void LoadDataFromDeviceD()
         {
             Boolean True_Boolean = true;
-            List<String> deviceNumbers = null;
+            List<String> routes = null;
             int i;
 
 
@@ -659,12 +659,12 @@ namespace АРМКонтроляохраны
 
                     dataGridView10.DataSource = null;
 
-                    deviceNumbers = new List<String>();
-                    // The device numbers are copied into a plain list, so the worker thread
+                    routes = new List<String>();
+                    // The route names are copied into a plain list, so the worker thread
                     // receives a list rather than the combo box's items.
                     for (i = 0; i < comboBox3.Items.Count; i++)
                     {
-                        deviceNumbers.Add(Convert.ToString(comboBox3.Items[i]));
+                        routes.Add(Convert.ToString(comboBox3.Items[i]));
                     }
 
                     string statusString = "Производится считывание данных с усторйства. Пожалуста подождите.";
@@ -673,7 +673,7 @@ namespace АРМКонтроляохраны
                     WaitFormShow = 0;
                     tThread = new Thread(GetDataThread);
                     Autorization.WForm = new WaitForm(tThread, statusString, abortString);
-                    tThread.Start(deviceNumbers);
+                    tThread.Start(routes);
                     Autorization.WForm.ShowDialog();
                     tThread.Join();
                 }
@@ -900,7 +900,7 @@ namespace АРМКонтроляохраны
         }
         private void comboBox2_SelectedValueChanged(object sender, EventArgs e)
         {
-            LanguageGhange();
+            LanguageChange();
             ShowUsers();
 
         }

@@ -33,7 +33,7 @@ namespace АРМКонтроляохраны
             if (LoadBD == 0)
                 DBName = Application.StartupPath + @"\Database.sql";
 
-            AddDataTimeColumns();
+            AddDateTimeColumns();
             // UsersType must be filled before comboBox2's handler shows the users.
             Localization("Autorization");
             Localization("MainForm");
@@ -149,9 +149,9 @@ namespace АРМКонтроляохраны
         /// AddPatrolData; a checkpoint or unknown tag adds a row, and an event tag fills the event
         /// of the row before it.
         /// </summary>
-        private void GetDataThread(object routes)
+        private void GetDataThread(object routeList)
         {
-            List<String> comboBox = (List<String>)routes;
+            List<String> Routes = (List<String>)routeList;
             string[] Captions = { "№", "Дата", "Время", "Маршрут", "Сотрудник", "Контрольная точка", "Событие", "Статус" };
             DataTable table = new DataTable();
             int StartIndex = 0;
@@ -180,7 +180,7 @@ namespace АРМКонтроляохраны
                     if (LabelType == "1")
                     {
                         if (table.Rows.Count > StartIndex)
-                            AddPatrolData(StartIndex, table.Rows.Count, table, comboBox);
+                            AddPatrolData(StartIndex, table.Rows.Count, table, Routes);
                         StartIndex = table.Rows.Count;
                         Employee = DeviceCaption;
                     }
@@ -189,7 +189,7 @@ namespace АРМКонтроляохраны
                         LabelType == "1" ? "-" : DeviceCaption, "-", "Не определен");
                 }
                 if (table.Rows.Count > StartIndex)
-                    AddPatrolData(StartIndex, table.Rows.Count, table, comboBox);
+                    AddPatrolData(StartIndex, table.Rows.Count, table, Routes);
             }
             catch (Exception)
             {
@@ -388,7 +388,7 @@ namespace АРМКонтроляохраны
 
         private void button40_Click(object sender, EventArgs e)
         {
-            deleteallpatroldata();
+            DeleteAllPatrolData();
         }
 
         private void button24_Click(object sender, EventArgs e)

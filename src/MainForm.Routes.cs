@@ -238,7 +238,7 @@ namespace АРМКонтроляохраны
 		}
 
 
-		void ShowRoutes(System.Windows.Forms.ComboBox comboBox3)
+		void ShowRoutes(ComboBox comboBox)
 		{
 			SQLiteConnection m_dbConnection = null;
 			SQLiteDataReader reader=null;
@@ -251,7 +251,7 @@ namespace АРМКонтроляохраны
 					command.CommandText="SELECT Route FROM Routes";
 					reader=command.ExecuteReader();
 					int k=0;
-					comboBox3.Items.Clear();
+					comboBox.Items.Clear();
 					comboBox5.Items.Clear();
 					// These two fixed entries must stay first, because DeleteRoute offsets
 					// comboBox5 indexes by 2.
@@ -259,17 +259,17 @@ namespace АРМКонтроляохраны
 					comboBox5.Items.Add("Не определен");
 					while(reader.Read())
 					{
-						comboBox3.Items.Add((reader.GetValue(0)).ToString()); 
+						comboBox.Items.Add((reader.GetValue(0)).ToString()); 
 						comboBox5.Items.Add((reader.GetValue(0)).ToString()); 
 						k=k+1;
 					}
 					// comboBox5 always holds its two fixed entries, so "*.*" is selected even with no
-					// routes. comboBox3's SelectedIndex is set only when at least one route exists;
+					// routes. The route list's SelectedIndex is set only when at least one route exists;
 					// setting index 0 on an empty list would throw.
 					comboBox5.SelectedIndex=0;
 					if (k>0)
 					{
-						comboBox3.SelectedIndex=0;
+						comboBox.SelectedIndex=0;
 					}
 				} catch (Exception ex)
 				{
@@ -434,7 +434,7 @@ namespace АРМКонтроляохраны
 			}
 		}
 		
-		void AddDataTimeColumns()
+		void AddDateTimeColumns()
 		{
 			CalendarColumn dt = new CalendarColumn();
 			// Inserting at index 2 puts the arrival-time column where ShowCheckPointsRoutes and
@@ -468,7 +468,7 @@ namespace АРМКонтроляохраны
 
 		}		
 		
-		void SaveDateTimeRoute(System.Windows.Forms.DataGridView dataGridView7)
+		void SaveDateTimeRoute(DataGridView dataGridView)
 		{
 			SQLiteConnection m_dbConnection = null;
 			m_dbConnection = new SQLiteConnection();
@@ -512,12 +512,12 @@ namespace АРМКонтроляохраны
 					command.Parameters.Add("@EndData", DbType.Int32);
 					command.Parameters.Add("@BeginTime", DbType.Int32);
 					command.Parameters.Add("@EndTime", DbType.Int32);
-					for (int i=0; i<dataGridView7.RowCount;i++)
+					for (int i=0; i<dataGridView.RowCount;i++)
 					{
 						if (DateType==0)
 						{
-							s=Convert.ToString(dataGridView7[1,i].Value);
-							f=Convert.ToString(dataGridView7[2,i].Value);																				
+							s=Convert.ToString(dataGridView[1,i].Value);
+							f=Convert.ToString(dataGridView[2,i].Value);																				
 							if (s.Length>10)
 							{
 								// The date prefix is dropped and the time is pinned to 01.01.0001,
@@ -535,8 +535,8 @@ namespace АРМКонтроляохраны
 						}	
 						if (DateType==1)
 						{
-							s=Convert.ToString(dataGridView7[1,i].Value);
-							f=Convert.ToString(dataGridView7[2,i].Value);	
+							s=Convert.ToString(dataGridView[1,i].Value);
+							f=Convert.ToString(dataGridView[2,i].Value);	
 							if (s.Length>10)
 							{
 								// Only the first 10 characters "dd.MM.yyyy" are kept, and the time
@@ -575,7 +575,7 @@ namespace АРМКонтроляохраны
 			}			
 		}
 
-		void ShowDateTimeRoute(System.Windows.Forms.DataGridView dataGridView7)
+		void ShowDateTimeRoute(DataGridView dataGridView)
 		{
 			SQLiteConnection m_dbConnection = null;
 			SQLiteCommand command=null;
@@ -588,24 +588,22 @@ namespace АРМКонтроляохраны
 				try {
 					if (DateType==0)
 					{
-						// The parameter names do not match the columns they bind: @BeginTime
-						// carries the DateType and @EndTime carries the route.
-						command.CommandText = "SELECT BeginTime, EndTime FROM DateLog WHERE DateType = @BeginTime AND Route = @EndTime";
-						command.Parameters.Add("@BeginTime",DbType.String).Value=Convert.ToString(DateType);
-						command.Parameters.Add("@EndTime",DbType.String).Value=Convert.ToString(comboBox4.Text);
+						command.CommandText = "SELECT BeginTime, EndTime FROM DateLog WHERE DateType = @DateType AND Route = @Route";
+						command.Parameters.Add("@DateType",DbType.String).Value=Convert.ToString(DateType);
+						command.Parameters.Add("@Route",DbType.String).Value=Convert.ToString(comboBox4.Text);
 					}
 					if (DateType==1)
 					{
-						command.CommandText = "SELECT BeginData, EndData FROM DateLog WHERE DateType = @BeginData AND Route = @EndData";
-						command.Parameters.Add("@BeginData",DbType.String).Value=Convert.ToString(DateType);
-						command.Parameters.Add("@EndData",DbType.String).Value=Convert.ToString(comboBox4.Text);
+						command.CommandText = "SELECT BeginData, EndData FROM DateLog WHERE DateType = @DateType AND Route = @Route";
+						command.Parameters.Add("@DateType",DbType.String).Value=Convert.ToString(DateType);
+						command.Parameters.Add("@Route",DbType.String).Value=Convert.ToString(comboBox4.Text);
 					}
 					reader = command.ExecuteReader();					
 					int k = 0;
-					dataGridView7.RowCount = 0;
+					dataGridView.RowCount = 0;
 					while(reader.Read())
 					{
-						dataGridView7.Rows.Add();
+						dataGridView.Rows.Add();
 						for (int i = 0; i < reader.FieldCount; i++)
 						{
 							switch (i)
@@ -615,21 +613,21 @@ namespace АРМКонтроляохраны
 									{
 										// Grid column 0 holds the row number, so reader field i
 										// goes to grid column i+1.
-										dataGridView7[i+1,k].Value=(ConvertIntFromTime((reader.GetValue(i)).ToString()));
+										dataGridView[i+1,k].Value=(ConvertIntFromTime((reader.GetValue(i)).ToString()));
 									}
 									if (DateType==1)
 									{
-										dataGridView7[i+1,k].Value=(ConvertIntFromDate((reader.GetValue(i)).ToString()));
+										dataGridView[i+1,k].Value=(ConvertIntFromDate((reader.GetValue(i)).ToString()));
 									}
 									break;
 								case 1:
 									if (DateType==0)
 									{
-										dataGridView7[i+1,k].Value=(ConvertIntFromTime((reader.GetValue(i)).ToString()));
+										dataGridView[i+1,k].Value=(ConvertIntFromTime((reader.GetValue(i)).ToString()));
 									}
 									if (DateType==1)
 									{
-										dataGridView7[i+1,k].Value=(ConvertIntFromDate((reader.GetValue(i)).ToString()));
+										dataGridView[i+1,k].Value=(ConvertIntFromDate((reader.GetValue(i)).ToString()));
 									}
 									break;
 							}
@@ -637,7 +635,7 @@ namespace АРМКонтроляохраны
 						k++;
 					}
 					// Rows are renumbered from 1 once loading has finished.
-					dataGridViewNumbering(dataGridView7,0);
+					dataGridViewNumbering(dataGridView,0);
 				} catch (Exception ex)
 				{
 					MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Selecting Value...");
@@ -652,7 +650,7 @@ namespace АРМКонтроляохраны
 			}	
 		}
 		
-		void DeleteDateTimeRoute(System.Windows.Forms.DataGridView dataGridView7)
+		void DeleteDateTimeRoute(DataGridView dataGridView)
 		{
 			SQLiteConnection m_dbConnection = null;
 			SQLiteCommand command=null;
@@ -677,36 +675,36 @@ namespace АРМКонтроляохраны
 			}
 		}
 
-		void AddDateTimeRoute(System.Windows.Forms.DataGridView dataGridView7)
+		void AddDateTimeRoute(DataGridView dataGridView)
 		{
-			dataGridView7.Rows.Add();
-			dataGridViewNumbering(dataGridView7,0);
+			dataGridView.Rows.Add();
+			dataGridViewNumbering(dataGridView,0);
 			if (DateType==0)
 			{
 				System.DateTime time=Convert.ToDateTime("00:00:00");
-				dataGridView7[1,dataGridView7.RowCount-1].Value=time;
+				dataGridView[1,dataGridView.RowCount-1].Value=time;
 				System.DateTime time2=Convert.ToDateTime("00:05:00");
-				dataGridView7[2,dataGridView7.RowCount-1].Value=time2;
+				dataGridView[2,dataGridView.RowCount-1].Value=time2;
 			}
 			else
 			if (DateType==1)
 			{
 				// Both ends of a new date window start on the same day.
 				System.DateTime time=Convert.ToDateTime("01.01.2001");
-				dataGridView7[1,dataGridView7.RowCount-1].Value=time;
+				dataGridView[1,dataGridView.RowCount-1].Value=time;
 				System.DateTime time2=Convert.ToDateTime("01.01.2001");
-				dataGridView7[2,dataGridView7.RowCount-1].Value=time2;
+				dataGridView[2,dataGridView.RowCount-1].Value=time2;
 			}
 		}
 		
 		/// <summary>
 		/// Numbers start at 1 and overwrite whatever column ColNumber holds.
 		/// </summary>
-		void dataGridViewNumbering(System.Windows.Forms.DataGridView dataGridView7, int ColNumber)
+		void dataGridViewNumbering(DataGridView dataGridView, int ColNumber)
 		{
-			for (int i=0; i<dataGridView7.RowCount;i++)
+			for (int i=0; i<dataGridView.RowCount;i++)
 			{
-				dataGridView7[ColNumber,i].Value=Convert.ToString(i+1);
+				dataGridView[ColNumber,i].Value=Convert.ToString(i+1);
 			}	
 		}
 		
@@ -723,14 +721,14 @@ namespace АРМКонтроляохраны
 			}
 		}
 
-		void DeleteRowDateTimeRoute(System.Windows.Forms.DataGridView dataGridView7)
+		void DeleteRowDateTimeRoute(DataGridView dataGridView)
 		{		
 			// Delete Row
-			if (dataGridView7.RowCount>0)
+			if (dataGridView.RowCount>0)
 			{
 				// The rows below shift up, so the numbering is rebuilt.
-				dataGridView7.Rows.RemoveAt(dataGridView7.SelectedCells[0].RowIndex);
-				dataGridViewNumbering(dataGridView7,0);
+				dataGridView.Rows.RemoveAt(dataGridView.SelectedCells[0].RowIndex);
+				dataGridViewNumbering(dataGridView,0);
 			}		
 		}
 			
@@ -738,17 +736,17 @@ namespace АРМКонтроляохраны
 		/// The order of entries fixes their indexes: 0 means all, then on time, missed and
 		/// undefined.
 		/// </summary>
-		void AddStatus(System.Windows.Forms.ComboBox comboBox2)
+		void AddStatus(ComboBox comboBox)
 		{
-			comboBox2.Items.Clear();
-			comboBox2.Items.Add("*.*");
-			comboBox2.Items.Add("Вовремя");
-			comboBox2.Items.Add("Пропущено");
-			comboBox2.Items.Add("Не определен");
-			comboBox2.SelectedIndex=0;
+			comboBox.Items.Clear();
+			comboBox.Items.Add("*.*");
+			comboBox.Items.Add("Вовремя");
+			comboBox.Items.Add("Пропущено");
+			comboBox.Items.Add("Не определен");
+			comboBox.SelectedIndex=0;
 		}
 		
-		void deleteallpatroldata()
+		void DeleteAllPatrolData()
 		{
 			SQLiteConnection m_dbConnection = null;
 			SQLiteCommand command=null;
@@ -792,8 +790,8 @@ namespace АРМКонтроляохраны
 				try {
 					// If several labels share the ID, the values from the last row win.
 					// DeviceCaption is set as a side effect.
-					command.CommandText = "SELECT LabelType, Caption FROM Labels WHERE LabelID=@LabelIDD";
-					command.Parameters.Add("LabelIDD",DbType.String).Value=DeviceID;
+					command.CommandText = "SELECT LabelType, Caption FROM Labels WHERE LabelID=@LabelID";
+					command.Parameters.Add("@LabelID",DbType.String).Value=DeviceID;
 					reader = command.ExecuteReader();
 					Int32 k=0;
 					while(reader.Read())

@@ -137,7 +137,7 @@ namespace АРМКонтроляохраны
             StringBuilder tStr = null;
             int t;
             int q;
-            string[] Mas = null;
+            string[] Descriptions = null;
             string CurrentLanguage = null;
 
             tSQLiteConnection = new System.Data.SQLite.SQLiteConnection();
@@ -174,7 +174,7 @@ namespace АРМКонтроляохраны
                     DBRead.Close();
                     DBRead = tSQLiteCommand.ExecuteReader();
 
-                    Mas = new string[t];
+                    Descriptions = new string[t];
 
                     q = 0;
 
@@ -188,7 +188,7 @@ namespace АРМКонтроляохраны
                                 tStr.Append("|");
                             tStr.Append(DBRead.GetValue(i));
                         }
-                        Mas[q] = tStr.ToString();
+                        Descriptions[q] = tStr.ToString();
                         // Clears the builder so each row starts from an empty string.
                         tStr.Remove(0, tStr.Length);
                         q++;
@@ -196,11 +196,11 @@ namespace АРМКонтроляохраны
 
                     //загрузка параметров
                     if (CurrentForm == "Autorization")
-                        Autorization.LocalizationAutorization(Mas);
+                        Autorization.LocalizationAutorization(Descriptions);
                     // Only the two form names checked here are dispatched. Any other form name
                     // reads the table and then does nothing with it.
                     if (CurrentForm == "MainForm")
-                        MainForm.LocalizationMainForm(Mas);
+                        MainForm.LocalizationMainForm(Descriptions);
                 }
                 catch (Exception ex)
                 {
@@ -323,19 +323,19 @@ namespace АРМКонтроляохраны
         /// Receives the MainForm strings from Localization and applies them, in order, to the menu
         /// buttons radioButton1–7.
         /// </summary>
-        private static void LocalizationMainForm(string[] Mas)
+        private static void LocalizationMainForm(string[] Descriptions)
         {
             RadioButton[] Menu = { Autorization.MForm.radioButton1, Autorization.MForm.radioButton2, Autorization.MForm.radioButton3,
                 Autorization.MForm.radioButton4, Autorization.MForm.radioButton5, Autorization.MForm.radioButton6, Autorization.MForm.radioButton7 };
 
-            for (int i = 0; i < Mas.Length && i < Menu.Length; i++)
-                Menu[i].Text = Mas[i];
+            for (int i = 0; i < Descriptions.Length && i < Menu.Length; i++)
+                Menu[i].Text = Descriptions[i];
         }
 
         /// <summary>
         /// The new language is saved first, so that both reloads below read the new table.
         /// </summary>
-        private void LanguageGhange()
+        private void LanguageChange()
         {
             WriteCurrentLanguage(comboBox2);
             Localization("Autorization");
@@ -354,13 +354,13 @@ namespace АРМКонтроляохраны
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
             System.Data.SQLite.SQLiteCommand tSQLiteCommand = null; //System.Data.SQLite command
             System.Data.SQLite.SQLiteCommand tSQLiteCommandInsert1 = null; //System.Data.SQLite command
-            System.Data.SQLite.SQLiteCommand tSQLiteCommandInsert2 = null; //System.Data.SQLite command
+            System.Data.SQLite.SQLiteCommand tSQLiteCommandUpdate = null; //System.Data.SQLite command
 
             StringBuilder tStr = null;
             string CurrentLanguage = null;
             tSQLiteCommandInsert1 = null;
             tSQLiteCommand = null;
-            tSQLiteCommandInsert2 = null;
+            tSQLiteCommandUpdate = null;
 
             Exception ex = null;
             tSQLiteConnection = new System.Data.SQLite.SQLiteConnection();
@@ -372,18 +372,18 @@ namespace АРМКонтроляохраны
                 tStr = new StringBuilder();
                 tSQLiteCommandInsert1 = tSQLiteConnection.CreateCommand();
                 tSQLiteCommand = tSQLiteConnection.CreateCommand();
-                tSQLiteCommandInsert2 = tSQLiteConnection.CreateCommand();
+                tSQLiteCommandUpdate = tSQLiteConnection.CreateCommand();
 
                 CurrentLanguage = GetCurrentLanguage(tSQLiteConnection, tSQLiteCommand, DBRead);
 
                 try
                 {
                     //Записать параметры
-                    tSQLiteCommandInsert2.CommandText = "UPDATE CurrentLanguage SET CLanguage=@CLanguage WHERE CLanguage = @CLanguageNew ;";
-                    tSQLiteCommandInsert2.Parameters.Add("@CLanguage", DbType.String).Value = comboBox.SelectedItem;
-                    tSQLiteCommandInsert2.Parameters.Add("@CLanguageNew", DbType.String).Value = CurrentLanguage;
+                    tSQLiteCommandUpdate.CommandText = "UPDATE CurrentLanguage SET CLanguage=@CLanguage WHERE CLanguage = @CLanguageOld ;";
+                    tSQLiteCommandUpdate.Parameters.Add("@CLanguage", DbType.String).Value = comboBox.SelectedItem;
+                    tSQLiteCommandUpdate.Parameters.Add("@CLanguageOld", DbType.String).Value = CurrentLanguage;
 
-                    tSQLiteCommandInsert2.ExecuteNonQuery();
+                    tSQLiteCommandUpdate.ExecuteNonQuery();
                 }
                 catch (Exception SQLException)
                 {
@@ -849,7 +849,7 @@ namespace АРМКонтроляохраны
         /// thread never touches the controls. Tab 3 also fills the combo box, and tab 4 fills the
         /// list box.
         /// </summary>
-        private void AddLabels(DataGridView dataGridView2, ComboBox comboBox7, ListBox listBox)
+        private void AddLabels(DataGridView dataGridView, ComboBox comboBox, ListBox listBox)
         {
             bool Enab = true;
             int t;
@@ -862,11 +862,11 @@ namespace АРМКонтроляохраны
             {
                 // The "*.*" and "-" entries are added only when the combo box is empty, so they
                 // stay first, ahead of the tag IDs added below.
-                if (comboBox7.Items.Count == 0)
+                if (comboBox.Items.Count == 0)
                     if (tabControl1.SelectedIndex == 3)
                     {
-                        comboBox7.Items.Add("*.*");
-                        comboBox7.Items.Add("-");
+                        comboBox.Items.Add("*.*");
+                        comboBox.Items.Add("-");
                     }
 
                 listTest = new List<string>();
@@ -888,13 +888,13 @@ namespace АРМКонтроляохраны
                 //После окончания потока добавляем метки в таблицу
                 for (int i = 0; i < listTest.Count; i++)
                 {
-                    dataGridView2.Rows.Add();
-                    dataGridView2[0, dataGridView2.RowCount - 1].Value = listTest[i];
+                    dataGridView.Rows.Add();
+                    dataGridView[0, dataGridView.RowCount - 1].Value = listTest[i];
 
                     if (tabControl1.SelectedIndex == 3)
                     {
-                        comboBox7.Items.Add(listTest[i]);
-                        comboBox7.SelectedIndex = 0;
+                        comboBox.Items.Add(listTest[i]);
+                        comboBox.SelectedIndex = 0;
                     }
 
                     if (tabControl1.SelectedIndex == 4)
@@ -910,7 +910,7 @@ namespace АРМКонтроляохраны
         /// Caption. The captions also fill the combo box after the fixed "*.*" and "-" entries, and
         /// the list box when one is given (it may be null). A database error ends the program.
         /// </summary>
-        private void ShowLabels(DataGridView dataGridView2, int LabelType, ComboBox comboBox7, ListBox listBox)
+        private void ShowLabels(DataGridView dataGridView, int LabelType, ComboBox comboBox, ListBox listBox)
         {
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
             int tmp, t;
@@ -935,28 +935,28 @@ namespace АРМКонтроляохраны
                     DBRead = tSQLiteCommand.ExecuteReader();
 
                     t = 0;
-                    dataGridView2.RowCount = 0;
-                    comboBox7.Items.Clear();
-                    comboBox7.Items.Add("*.*");
-                    comboBox7.Items.Add("-");
-                    comboBox7.SelectedIndex = 0;
+                    dataGridView.RowCount = 0;
+                    comboBox.Items.Clear();
+                    comboBox.Items.Add("*.*");
+                    comboBox.Items.Add("-");
+                    comboBox.SelectedIndex = 0;
 
                     if (listBox != null)
                         listBox.Items.Clear();
 
                     while (DBRead.Read())
                     {
-                        dataGridView2.Rows.Add();
+                        dataGridView.Rows.Add();
 
                         for (int i = 0; i < DBRead.FieldCount; i++)
                         {
                             S = DBRead.GetValue(i).ToString();
 
-                            dataGridView2[i, t].Value = S;
+                            dataGridView[i, t].Value = S;
 
                             if (i == 1)
                             {
-                                comboBox7.Items.Add(S); //Выводим список меток в комбо-бокс
+                                comboBox.Items.Add(S); //Выводим список меток в комбо-бокс
                                 if (listBox != null)
                                     listBox.Items.Add(S); //Выводим список меток в комбо-бокс
                             }
@@ -965,7 +965,7 @@ namespace АРМКонтроляохраны
                         t++;
                     }
                     if (t > 0)
-                        comboBox7.SelectedIndex = 0;
+                        comboBox.SelectedIndex = 0;
                 }
                 catch (Exception SQLException)
                 {
@@ -990,7 +990,7 @@ namespace АРМКонтроляохраны
         /// LabelID already in the table is overwritten, including its type, even if that row
         /// belonged to another tag type.
         /// </summary>
-        private void SaveLabels(DataGridView dataGridView2, int CMDText)
+        private void SaveLabels(DataGridView dataGridView, int LabelType)
         {
             SQLiteCommand tSQLiteCommand = null;
             SQLiteTransaction tSQLiteTransaction = null;
@@ -1018,11 +1018,11 @@ namespace АРМКонтроляохраны
                     tSQLiteCommand.Parameters.Add("@LabelType", DbType.Int32);
                     tSQLiteCommand.Parameters.Add("@Caption", DbType.String);
 
-                    for (t = 0; t < dataGridView2.RowCount; t++)
+                    for (t = 0; t < dataGridView.RowCount; t++)
                     {
-                        tSQLiteCommand.Parameters[0].Value = Convert.ToString(dataGridView2[0, t].Value);
-                        tSQLiteCommand.Parameters[1].Value = CMDText;
-                        tSQLiteCommand.Parameters[2].Value = Convert.ToString(dataGridView2[1, t].Value);
+                        tSQLiteCommand.Parameters[0].Value = Convert.ToString(dataGridView[0, t].Value);
+                        tSQLiteCommand.Parameters[1].Value = LabelType;
+                        tSQLiteCommand.Parameters[2].Value = Convert.ToString(dataGridView[1, t].Value);
 
                         tSQLiteCommand.ExecuteNonQuery();
                     }
@@ -1151,7 +1151,7 @@ namespace АРМКонтроляохраны
         /// Lists the serial ports present now and selects the last one. With no ports, the list is
         /// left empty and nothing is selected.
         /// </summary>
-        private void SearchingComPort(ComboBox comboBox2, SerialPort serialPort1)
+        private void SearchingComPort(ComboBox comboBox, SerialPort serialPort)
         {
             int t;
             string[] ArrayComPortsNames = null;
@@ -1160,14 +1160,14 @@ namespace АРМКонтроляохраны
             ArrayComPortsNames = SerialPort.GetPortNames();
 
             PortsCounter = ArrayComPortsNames.GetLength(0);
-            comboBox2.Items.Clear();
+            comboBox.Items.Clear();
 
             for (t = 0; t < PortsCounter; t++)
-                comboBox2.Items.Add(ArrayComPortsNames[t]);
+                comboBox.Items.Add(ArrayComPortsNames[t]);
 
             //выбираем последний в списке
             if (PortsCounter != 0)
-                comboBox2.SelectedIndex = comboBox2.Items.Count - 1;
+                comboBox.SelectedIndex = comboBox.Items.Count - 1;
         }
     }
 }
