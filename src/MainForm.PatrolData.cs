@@ -232,14 +232,10 @@ namespace АРМКонтроляохраны
             bool RouteStatus = false;
             string status = null;
 
-            ArrivalTime = new List<int>();
             begin_date = new List<int>();
             end_date = new List<int>();
             BeginTime = new List<int>();
             EndTime1 = new List<int>();
-
-            FStatus = false;
-            RouteStatus = false;
 
             AddDateTimeToList(ArrivalTime, begin_date, end_date, BeginTime, EndTime1, RouteName);
 
@@ -515,7 +511,6 @@ namespace АРМКонтроляохраны
         /// </summary>
         private void SelectDataD()
         {
-            Boolean True_Boolean = true;
             string WhereClause;
             string SQLconnectionstr = "Data Source=" + DBName;
             SQLiteConnection db = null;
@@ -537,7 +532,7 @@ namespace АРМКонтроляохраны
 
                     // The WHERE clause is built only when at least one filter is active; otherwise
                     // all rows are selected.
-                    if ((comboBox5.SelectedIndex != 0) || (comboBox6.SelectedIndex != 0) || (comboBox7.SelectedIndex != 0) || (comboBox8.SelectedIndex != 0) || (comboBox9.SelectedIndex != 0) || (dateTimePicker3.Checked == True_Boolean) || (dateTimePicker2.Checked == True_Boolean) || (dateTimePicker1.Checked == True_Boolean) || (dateTimePicker4.Checked == True_Boolean))
+                    if ((comboBox5.SelectedIndex != 0) || (comboBox6.SelectedIndex != 0) || (comboBox7.SelectedIndex != 0) || (comboBox8.SelectedIndex != 0) || (comboBox9.SelectedIndex != 0) || (dateTimePicker3.Checked) || (dateTimePicker2.Checked) || (dateTimePicker1.Checked) || (dateTimePicker4.Checked))
                     {
                         WhereClause = "WHERE ";
                         if (comboBox5.SelectedIndex != 0)
@@ -567,7 +562,7 @@ namespace АРМКонтроляохраны
                             cmdSelect.Parameters.Add("@TEvent", DbType.String).Value = comboBox9.Text;
                             WhereClause = WhereClause + "Event =@TEvent AND ";
                         }
-                        if (dateTimePicker3.Checked == True_Boolean)
+                        if (dateTimePicker3.Checked)
                         {
                             DateTime ValueFromDate = dateTimePicker3.Value;
                             // Date and time are filtered separately, so a time range limits the
@@ -575,19 +570,19 @@ namespace АРМКонтроляохраны
                             cmdSelect.Parameters.Add("@SearchFromDate", DbType.Int32).Value = ConvertDateToInt(ValueFromDate.ToString("dd.MM.yyyy") + " 00:00:00");
                             WhereClause = WhereClause + "Date >=@SearchFromDate AND ";
                         }
-                        if (dateTimePicker2.Checked == True_Boolean)
+                        if (dateTimePicker2.Checked)
                         {
                             DateTime ValueFromTime = dateTimePicker2.Value;
                             cmdSelect.Parameters.Add("@SearchFromTime", DbType.Int32).Value = ConvertTimeToInt("01.01.0001 " + ValueFromTime.ToString("HH:mm:ss"));
                             WhereClause = WhereClause + "Time >=@SearchFromTime AND ";
                         }
-                        if (dateTimePicker1.Checked == True_Boolean)
+                        if (dateTimePicker1.Checked)
                         {
                             DateTime ValueToDate = dateTimePicker1.Value;
                             cmdSelect.Parameters.Add("@SearchToDate", DbType.Int32).Value = ConvertDateToInt(ValueToDate.ToString("dd.MM.yyyy") + " 00:00:00");
                             WhereClause = WhereClause + "Date <=@SearchToDate AND ";
                         }
-                        if (dateTimePicker4.Checked == True_Boolean)
+                        if (dateTimePicker4.Checked)
                         {
                             DateTime ValueToTime = dateTimePicker4.Value;
                             cmdSelect.Parameters.Add("@SearchToTime", DbType.Int32).Value = ConvertTimeToInt("01.01.0001 " + ValueToTime.ToString("HH:mm:ss"));
@@ -640,22 +635,18 @@ namespace АРМКонтроляохраны
 
         private void LoadDataFromDeviceD()
         {
-            Boolean True_Boolean = true;
             List<String> routes = null;
             int i;
 
 
             try
             {
-                if (CheckDevice() == True_Boolean)
+                if (CheckDevice())
                 {
-                    decimal delta;
                     Int32 RealTimeMinute = 60;
-                    Decimal DeltaTmp = RealTimeMinute;
                     // The tolerance is entered in minutes and kept in seconds. For example a value
                     // of 5 gives Delta 300.
-                    delta = numericUpDown1.Value * DeltaTmp;
-                    Delta = Convert.ToInt32(delta);
+                    Delta = Convert.ToInt32(numericUpDown1.Value * RealTimeMinute);
 
                     dataGridView10.DataSource = null;
 

@@ -80,9 +80,7 @@ namespace АРМКонтроляохраны
 
 		void AddNewRoute()
 		{			
-			AddRoute amb=null;
-			amb = new AddRoute();	
-			amb.ShowDialog();
+			new AddRoute().ShowDialog();
 		}
 		
 		void DeleteRouteCheckPoint()
@@ -123,7 +121,6 @@ namespace АРМКонтроляохраны
 		{
 			SQLiteConnection m_dbConnection = null;
 			SQLiteCommand cmd=null;
-			cmd = null;
 			m_dbConnection = new SQLiteConnection();
 			try {
 				m_dbConnection.ConnectionString="Data Source="+DBName;
@@ -140,7 +137,7 @@ namespace АРМКонтроляохраны
 					cmd.Parameters.Add("@Route",DbType.String).Value=Convert.ToString(comboBox3.SelectedItem);
 					cmd.ExecuteNonQuery();
 					// Save Selected Index
-					Int16 id=(Int16)comboBox3.SelectedIndex;
+					int id=comboBox3.SelectedIndex;
 					// comboBox5 starts with the two fixed entries "*.*" and "Не определен" added
 					// in ShowRoutes, so the same route sits 2 positions further on than in
 					// comboBox3. This must run before comboBox3 loses the item, while
@@ -291,7 +288,6 @@ namespace АРМКонтроляохраны
 			SQLiteDataReader reader=null;
 			m_dbConnection = new SQLiteConnection();
 			string Str = null;
-			Str = null;
 			try {
 				m_dbConnection.ConnectionString="Data Source="+DBName;
 				m_dbConnection.Open();
@@ -391,7 +387,6 @@ namespace АРМКонтроляохраны
 					command.Parameters.Add("@CheckPointID", DbType.String);
 					string Str = null;
 					int ArrivalTime=0;
-					Str = null;
 					for (int i=0; i<dataGridView7.RowCount;i++)
 					{
 						// Column 2 holds a DateTime, whose string form starts with an 11-character

@@ -202,7 +202,7 @@ namespace АРМКонтроляохраны
                     if (CurrentForm == "MainForm")
                         MainForm.LocalizationMainForm(Descriptions);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     MessageBox.Show("При чтении языковой базы данных произошли ошибки.");
                     tSQLiteConnection.Close();
@@ -305,7 +305,7 @@ namespace АРМКонтроляохраны
                     comboBox.SelectedItem = CurrentLanguage;
                     DBRead.Close();
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     MessageBox.Show("При чтении языковой базы данных произошли ошибки.");
                     tSQLiteConnection.Close();
@@ -353,24 +353,16 @@ namespace АРМКонтроляохраны
             SQLiteDataReader DBRead = null; //SQLite data reader
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
             System.Data.SQLite.SQLiteCommand tSQLiteCommand = null; //System.Data.SQLite command
-            System.Data.SQLite.SQLiteCommand tSQLiteCommandInsert1 = null; //System.Data.SQLite command
             System.Data.SQLite.SQLiteCommand tSQLiteCommandUpdate = null; //System.Data.SQLite command
 
-            StringBuilder tStr = null;
             string CurrentLanguage = null;
-            tSQLiteCommandInsert1 = null;
-            tSQLiteCommand = null;
-            tSQLiteCommandUpdate = null;
 
-            Exception ex = null;
             tSQLiteConnection = new System.Data.SQLite.SQLiteConnection();
             try
             {
                 tSQLiteConnection.ConnectionString = "Data Source=" + Application.StartupPath + @"\Language.lng";
                 tSQLiteConnection.Open();
 
-                tStr = new StringBuilder();
-                tSQLiteCommandInsert1 = tSQLiteConnection.CreateCommand();
                 tSQLiteCommand = tSQLiteConnection.CreateCommand();
                 tSQLiteCommandUpdate = tSQLiteConnection.CreateCommand();
 
@@ -385,9 +377,8 @@ namespace АРМКонтроляохраны
 
                     tSQLiteCommandUpdate.ExecuteNonQuery();
                 }
-                catch (Exception SQLException)
+                catch (Exception ex)
                 {
-                    ex = SQLException;
                     MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Inserting Value Into MyTable ...");
                 }
             }
@@ -413,22 +404,19 @@ namespace АРМКонтроляохраны
         /// </summary>
         private void SelectDeviceType() //обработка выбора устройства
         {
-            bool Enab = true;
-
-
-            if (radioButton9.Checked == Enab)
+            if (radioButton9.Checked)
             {
                 DevType = 1; //O3
             }
-            if (radioButton10.Checked == Enab)
+            if (radioButton10.Checked)
             {
                 DevType = 1; //tab-16
             }
-            if (radioButton11.Checked == Enab)
+            if (radioButton11.Checked)
             {
                 DevType = 0; //IBP32
             }
-            if (radioButton12.Checked == Enab)
+            if (radioButton12.Checked)
             {
                 DevType = 1; //Phoenix
             }
@@ -453,8 +441,7 @@ namespace АРМКонтроляохраны
             string Login = null;
             string Password = null;
             string RecordType = null;
-            int t, q;
-            Exception ex = null;
+            int t;
 
             tSQLiteConnection = new System.Data.SQLite.SQLiteConnection();
             try
@@ -522,9 +509,8 @@ namespace АРМКонтроляохраны
                         t++;
                     }
                 }
-                catch (Exception SQLException)
+                catch (Exception ex)
                 {
-                    ex = SQLException;
                     MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Selecting Value...");
                     tSQLiteConnection.Close();
                     System.Environment.Exit(0);
@@ -546,12 +532,10 @@ namespace АРМКонтроляохраны
         private void ShowDevices()
         {
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
-            int tmp, t;
+            int t;
             SQLiteDataReader DBRead = null; //SQLite data reader
             string S = null;
-            string LabelID = null;
             System.Data.SQLite.SQLiteCommand tSQLiteCommand = null; //System.Data.SQLite command
-            Exception ex = null;
 
             tSQLiteConnection = new System.Data.SQLite.SQLiteConnection();
             try
@@ -587,9 +571,8 @@ namespace АРМКонтроляохраны
                         t++;
                     }
                 }
-                catch (Exception SQLException)
+                catch (Exception ex)
                 {
-                    ex = SQLException;
                     MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Selecting Value...");
                     tSQLiteConnection.Close();
                     System.Environment.Exit(0);
@@ -614,7 +597,6 @@ namespace АРМКонтроляохраны
         {
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
             System.Data.SQLite.SQLiteCommand tSQLiteCommand = null; //System.Data.SQLite command
-            Exception ex = null;
 
             if (dataGridView1.RowCount > 1)
             {
@@ -637,9 +619,8 @@ namespace АРМКонтроляохраны
                         dataGridView1.Rows.RemoveAt(dataGridView1.SelectedCells[0].RowIndex);
 
                     }
-                    catch (Exception SQLException)
+                    catch (Exception ex)
                     {
-                        ex = SQLException;
                         MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Inserting Value...");
                     }
 
@@ -662,7 +643,6 @@ namespace АРМКонтроляохраны
         {
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
             System.Data.SQLite.SQLiteCommand tSQLiteCommand = null; //System.Data.SQLite command
-            Exception ex = null;
 
             if (dataGridView2.RowCount > 0)
             {
@@ -683,9 +663,8 @@ namespace АРМКонтроляохраны
                         listBox1.Items.RemoveAt(dataGridView2.SelectedCells[0].RowIndex);
                         dataGridView2.Rows.RemoveAt(dataGridView2.SelectedCells[0].RowIndex);
                     }
-                    catch (Exception SQLException)
+                    catch (Exception ex)
                     {
-                        ex = SQLException;
                         MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Inserting Value...");
                     }
                 }
@@ -713,7 +692,6 @@ namespace АРМКонтроляохраны
             string RecordType = null;
 
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
-            Exception ex = null;
 
             tSQLiteConnection = new System.Data.SQLite.SQLiteConnection();
             try
@@ -772,9 +750,8 @@ namespace АРМКонтроляохраны
                     tSQLiteConnection.Close();
 
                 }
-                catch (Exception SQLException)
+                catch (Exception ex)
                 {
-                    ex = SQLException;
                     MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Inserting Value...");
                 }
             }
@@ -797,7 +774,6 @@ namespace АРМКонтроляохраны
 
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
 
-            Exception ex = null;
 
             tSQLiteConnection = new System.Data.SQLite.SQLiteConnection();
             try
@@ -830,9 +806,8 @@ namespace АРМКонтроляохраны
                     tSQLiteConnection.Close();
 
                 }
-                catch (Exception SQLException)
+                catch (Exception ex)
                 {
-                    ex = SQLException;
                     MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Inserting Value...");
                 }
             }
@@ -851,14 +826,11 @@ namespace АРМКонтроляохраны
         /// </summary>
         private void AddLabels(DataGridView dataGridView, ComboBox comboBox, ListBox listBox)
         {
-            bool Enab = true;
-            int t;
-            string LabelID = null;
             List<string> listTest = null;
             string SmallTitle = null;
             string BigTitle = null;
 
-            if (CheckDevice() == Enab) //Если выбранное устройство зарегистрировано в СУОО
+            if (CheckDevice()) //Если выбранное устройство зарегистрировано в СУОО
             {
                 // The "*.*" and "-" entries are added only when the combo box is empty, so they
                 // stay first, ahead of the tag IDs added below.
@@ -913,11 +885,10 @@ namespace АРМКонтроляохраны
         private void ShowLabels(DataGridView dataGridView, int LabelType, ComboBox comboBox, ListBox listBox)
         {
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
-            int tmp, t;
+            int t;
             System.Data.SQLite.SQLiteDataReader DBRead = null; //SQLite data reader
             string S = null;
             System.Data.SQLite.SQLiteCommand tSQLiteCommand = null; //System.Data.SQLite command
-            Exception ex = null;
 
             tSQLiteConnection = new System.Data.SQLite.SQLiteConnection();
             try
@@ -967,9 +938,8 @@ namespace АРМКонтроляохраны
                     if (t > 0)
                         comboBox.SelectedIndex = 0;
                 }
-                catch (Exception SQLException)
+                catch (Exception ex)
                 {
-                    ex = SQLException;
                     MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Selecting Value...");
                     tSQLiteConnection.Close();
                     System.Environment.Exit(0);
@@ -998,7 +968,6 @@ namespace АРМКонтроляохраны
 
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
 
-            Exception ex = null;
 
             tSQLiteConnection = new System.Data.SQLite.SQLiteConnection();
 
@@ -1031,9 +1000,8 @@ namespace АРМКонтроляохраны
                     tSQLiteConnection.Close();
 
                 }
-                catch (Exception SQLException)
+                catch (Exception ex)
                 {
-                    ex = SQLException;
                     MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Inserting Value...");
                 }
             }
@@ -1051,12 +1019,10 @@ namespace АРМКонтроляохраны
         /// </summary>
         private bool CheckDeviceID(string DeviceID)
         {
-            bool Enab;
             System.Data.SQLite.SQLiteConnection tSQLiteConnection = null; //System.Data.SQLite conn
             SQLiteDataReader DBRead = null; //SQLite data reader
             System.Data.SQLite.SQLiteCommand tSQLiteCommand = null; //System.Data.SQLite command
             string LabelID = null;
-            Exception ex = null;
 
             tSQLiteConnection = new System.Data.SQLite.SQLiteConnection();
             try
@@ -1082,15 +1048,13 @@ namespace АРМКонтроляохраны
                             DBRead.Close();
                             tSQLiteConnection.Close();
 
-                            Enab = false;
-                            return Enab;
+                            return false;
 
                         }
                     }
                 }
-                catch (Exception SQLException)
+                catch (Exception ex)
                 {
-                    ex = SQLException;
                     MessageBox.Show("Error Executing SQL: " + ex.ToString(), "Exception While Selecting Value...");
                     tSQLiteConnection.Close();
                     System.Environment.Exit(0);
@@ -1102,8 +1066,7 @@ namespace АРМКонтроляохраны
                 if (tSQLiteConnection != null)
                     tSQLiteConnection.Dispose();
             }
-            Enab = true;
-            return Enab;
+            return true;
         }
 
         /// <summary>
