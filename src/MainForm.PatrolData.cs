@@ -7,11 +7,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Data.SQLite;
 
-using MySql;
-using MySql.Data;
-using MySql.Data.MySqlClient;
 using System.Security.Cryptography;
-using MySql.Data.Types;
 
 namespace АРМКонтроляохраны
 {

@@ -7,11 +7,8 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Security;
 using System.Data.SQLite;
-using System.Web;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using System.Web.UI;
-using MySql.Data.MySqlClient;
 
 namespace АРМКонтроляохраны
 {

@@ -10,7 +10,6 @@ namespace АРМКонтроляохраны
     using System.Data.SqlClient;
     using System.Data.SQLite;
     using System.Threading;
-    using System.Management;
 
     public partial class MainForm : Form
     {
