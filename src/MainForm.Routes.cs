@@ -101,7 +101,7 @@ namespace АРМКонтроляохраны
 				try {
 					command.CommandText="DELETE FROM CheckPointsRoutes WHERE Route = @Route";
 					// The route is matched by the combo box text, not by SelectedItem.
-					command.Parameters.Add("@Route",DbType.String).Value=System.Convert.ToString(comboBox3.Text);
+					command.Parameters.Add("@Route",DbType.String).Value=comboBox3.Text;
 					command.ExecuteNonQuery();
 				} catch (Exception ex)
 				{
@@ -372,7 +372,7 @@ namespace АРМКонтроляохраны
 					// replaces the route's checkpoints rather than being merged with them; in the
 					// same transaction, so a failed insert keeps them.
 					command.CommandText="DELETE FROM CheckPointsRoutes WHERE Route = @Route";
-					command.Parameters.Add("@Route",DbType.String).Value=Convert.ToString(comboBox3.Text);
+					command.Parameters.Add("@Route",DbType.String).Value=comboBox3.Text;
 					command.ExecuteNonQuery();
 					command.Parameters.Clear();
 					command.CommandText="INSERT OR REPLACE INTO CheckPointsRoutes (SelectPoint, Route, CheckPoint, CheckPointNumber, ArrivalTime, CheckPointID) VALUES (@SelectPoint, @Route, @CheckPoint, @CheckPointNumber,@ArrivalTime, @CheckPointID);";
@@ -405,7 +405,7 @@ namespace АРМКонтроляохраны
 							ArrivalTime=0;
 						}
 						command.Parameters[0].Value=Convert.ToString(dataGridView7.Rows[i].Cells[0].FormattedValue);
-						command.Parameters[1].Value=Convert.ToString(comboBox3.Text);
+						command.Parameters[1].Value=comboBox3.Text;
 						command.Parameters[2].Value=Convert.ToString(dataGridView7[3,i].Value);
 						command.Parameters[3].Value=Convert.ToString(dataGridView7[1,i].Value);
 						command.Parameters[4].Value=ArrivalTime;
@@ -481,7 +481,7 @@ namespace АРМКонтроляохраны
 					// them; rows of the other DateType are not touched. In the same transaction, so a
 					// failed insert keeps them.
 					command.CommandText = "DELETE FROM DateLog WHERE Route = @Route AND DateType = @DateType";
-					command.Parameters.Add("@Route", DbType.String).Value=Convert.ToString(comboBox4.Text);
+					command.Parameters.Add("@Route", DbType.String).Value=comboBox4.Text;
 					command.Parameters.Add("@DateType", DbType.String).Value=Convert.ToString(DateType);
 					command.ExecuteNonQuery();
 					command.Parameters.Clear();
@@ -545,7 +545,7 @@ namespace АРМКонтроляохраны
 							string f2=f+" 00:00:00";
 							EndData=ConvertDateToInt(f2);
 						}
-						command.Parameters[0].Value=Convert.ToString(comboBox4.Text);
+						command.Parameters[0].Value=comboBox4.Text;
 						command.Parameters[1].Value=Convert.ToString(DateType);
 						command.Parameters[2].Value=BeginData;
 						command.Parameters[3].Value=EndData;
@@ -582,13 +582,13 @@ namespace АРМКонтроляохраны
 					{
 						command.CommandText = "SELECT BeginTime, EndTime FROM DateLog WHERE DateType = @DateType AND Route = @Route";
 						command.Parameters.Add("@DateType",DbType.String).Value=Convert.ToString(DateType);
-						command.Parameters.Add("@Route",DbType.String).Value=Convert.ToString(comboBox4.Text);
+						command.Parameters.Add("@Route",DbType.String).Value=comboBox4.Text;
 					}
 					if (DateType==1)
 					{
 						command.CommandText = "SELECT BeginData, EndData FROM DateLog WHERE DateType = @DateType AND Route = @Route";
 						command.Parameters.Add("@DateType",DbType.String).Value=Convert.ToString(DateType);
-						command.Parameters.Add("@Route",DbType.String).Value=Convert.ToString(comboBox4.Text);
+						command.Parameters.Add("@Route",DbType.String).Value=comboBox4.Text;
 					}
 					reader = command.ExecuteReader();					
 					int k = 0;
@@ -653,7 +653,7 @@ namespace АРМКонтроляохраны
 				command=m_dbConnection.CreateCommand();
 				try {
 					command.CommandText = "DELETE FROM DateLog WHERE Route = @Route AND DateType = @DateType";
-					command.Parameters.Add("@Route", DbType.String).Value=Convert.ToString(comboBox4.Text);
+					command.Parameters.Add("@Route", DbType.String).Value=comboBox4.Text;
 					command.Parameters.Add("@DateType", DbType.String).Value=Convert.ToString(DateType);
 					command.ExecuteNonQuery();
 				} catch (Exception ex)

@@ -154,10 +154,8 @@ namespace АРМКонтроляохраны
 
                     // A table name cannot be a parameter, so the language name is placed into the
                     // SQL text directly. The value comes from the CurrentLanguage table in the
-                    // same file. The @CLanguage parameter added below is not referenced by this
-                    // statement.
+                    // same file.
                     tSQLiteCommand.CommandText = "SELECT ElementDescription FROM " + CurrentLanguage +" WHERE FormName=@FormName;";
-                    tSQLiteCommand.Parameters.Add("@CLanguage", DbType.String).Value = CurrentLanguage;
                     tSQLiteCommand.Parameters.Add("@FormName", DbType.String).Value = CurrentForm;
 
                     DBRead = tSQLiteCommand.ExecuteReader();
